@@ -8,7 +8,7 @@ using r2ExternalActivationInterface.Exceptions;
 using r2ExternalActivationInterface.Utils;
 
 namespace Example {
-    /// <summary>Hosts itself at URL args[0] and sends itself action args[1] with KEY=VALUE options.</summary>
+    /// <summary>Hosts itself at URL args[0] and sends it action args[1] with KEY=VALUE options.</summary>
     public class Program : IExternalActivation {
         public void SendRequest(DataSetContainer data, string action, SerializableDictionary<string, string> options, NetworkCredential credentials) {
             if (Array.IndexOf(AvailableActions.GetAvailableCommandsAsArray(), action) < 0) {

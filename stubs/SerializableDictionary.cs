@@ -6,6 +6,9 @@ using System.Xml.Serialization;
 
 namespace SerializationTools {
     public class SerializableDictionary<TKey, TValue> : Dictionary<TKey, TValue>, IXmlSerializable {
+        private static readonly XmlSerializer KeySerializer = new XmlSerializer(typeof(TKey));
+        private static readonly XmlSerializer ValueSerializer = new XmlSerializer(typeof(TValue));
+
         public XmlSchema GetSchema() {
             return null;
         }
@@ -18,8 +21,8 @@ namespace SerializationTools {
             }
             while (reader.MoveToContent() == XmlNodeType.Element) {
                 reader.ReadStartElement("item");
-                TKey key = (TKey) new XmlSerializer(typeof(TKey)).Deserialize(reader);
-                this.Add(key, (TValue) new XmlSerializer(typeof(TValue)).Deserialize(reader));
+                TKey key = (TKey) KeySerializer.Deserialize(reader);
+                this.Add(key, (TValue) ValueSerializer.Deserialize(reader));
                 reader.ReadEndElement();
             }
             reader.ReadEndElement();
@@ -28,8 +31,8 @@ namespace SerializationTools {
         public void WriteXml(XmlWriter writer) {
             foreach (KeyValuePair<TKey, TValue> pair in this) {
                 writer.WriteStartElement("item");
-                new XmlSerializer(typeof(TKey)).Serialize(writer, pair.Key);
-                new XmlSerializer(typeof(TValue)).Serialize(writer, pair.Value);
+                KeySerializer.Serialize(writer, pair.Key);
+                ValueSerializer.Serialize(writer, pair.Value);
                 writer.WriteEndElement();
             }
         }
